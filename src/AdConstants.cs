@@ -1,0 +1,6 @@
+public class AdConstants {
+
+	public enum States { OnPlaying }
+
+	public static States currentState;
+}

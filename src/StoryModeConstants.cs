@@ -1,0 +1,4 @@
+public class StoryModeConstants {
+
+	public static int levelNumber;
+}

@@ -1,0 +1,6 @@
+public class koGameConstants {
+
+	public static int suddenDeathMatchNumber;
+
+	public const int coinsToWinSuddenDeathTournament = 300;
+}
