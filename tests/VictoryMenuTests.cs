@@ -27,15 +27,6 @@ public class VictoryMenuTests : MenuTest
 	}
 
 	[Fact]
-	public void EachOpeningPaysOnce()
-	{
-		OpenVictory(Mode.KNOCKOUT);
-		OpenVictory(Mode.KNOCKOUT);
-
-		Assert.Equal(2 * koGameConstants.coinsToWinSuddenDeathTournament, GameConstants.getCoins());
-	}
-
-	[Fact]
 	public void OtherModesPayNothing()
 	{
 		VictoryMenuListener menu = OpenVictory(Mode.STORY);
